@@ -42,7 +42,6 @@ namespace UnityEngine
         {
             foreach (var o in objects.ToList())
                 Remove(o);
-            invokes.Clear();
         }
 
         public static void Run(float seconds)
