@@ -22,9 +22,11 @@ public class Ads : MonoBehaviour
         {
             this.RequestTopBanner();
         }
-        // Requests again when none exists or the current one has not finished loading.
+        // Requests again when none exists or the current one was shown or has not finished loading,
+        // releasing that one first.
         if (interstitial == null || !interstitial.IsLoaded())
         {
+            interstitial?.Destroy();
             this.RequestInterstitial();
         }
         // Counts once per Start, so once per load of a scene holding this component; never reset
@@ -63,16 +65,18 @@ public class Ads : MonoBehaviour
     }
     public void showBanner()
     {
-        bannerView.Show();
+        bannerView?.Show();
     }
     
     public void hideBanner()
     {
-        bannerView.Hide();
+        bannerView?.Hide();
     }
     public void destroyBanner()
     {
-        bannerView.Destroy();
+        // Cleared, so the next Start requests a new banner.
+        bannerView?.Destroy();
+        bannerView = null;
     }
 
     public void showInterstitial()

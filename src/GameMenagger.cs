@@ -59,7 +59,7 @@ public class GameMenagger : MonoBehaviour {
 		// Each wall is a one-unit-thick collider placed just outside a screen edge, sized from
 		// screen pixels converted to world units.
 		topWall.size = new Vector2 (mainCamera.ScreenToWorldPoint (new Vector3 (Screen.width * 2, 0, 0)).x, 1);
-		topWall.center = new Vector2 (0, mainCamera.ScreenToWorldPoint (new Vector3 (0, Screen.height, 0)).y + 1);
+		topWall.center = new Vector2 (0, mainCamera.ScreenToWorldPoint (new Vector3 (0, Screen.height, 0)).y + 0.5f);
 
 		bottomWall.size = new Vector2 (mainCamera.ScreenToWorldPoint (new Vector3 (Screen.width * 2, 0, 0)).x, 1);
 		bottomWall.center = new Vector2 (0, mainCamera.ScreenToWorldPoint (new Vector3 (0, 0, 0)).y - 0.5f);

@@ -17,7 +17,7 @@ public class GameTests : Session
         Assert.Contains("HighScore (0, 0, 0) text \"42\"", level);
         Assert.Single(Regex.Matches(level, "^Background", RegexOptions.Multiline));
         Assert.Single(Regex.Matches(level, @"^Bird[12] \(-5.21, 0, 0\)$", RegexOptions.Multiline));
-        Assert.Contains("TopWall (0, 0, 0) box (25, 1) at (0, 6)", level);
+        Assert.Contains("TopWall (0, 0, 0) box (25, 1) at (0, 5.5)", level);
         Assert.Contains("BottomWall (0, 0, 0) box (25, 1) at (0, -5.5)", level);
         Assert.Contains("LeftWall (0, 0, 0) box (1, 15) at (-8.83, 0)", level);
         Assert.Contains("RightWall (0, 0, 0) box (1, 15) at (8.83, 0)", level);
@@ -113,7 +113,7 @@ public class GameTests : Session
     }
 
     [Fact]
-    public void AdsAreRequestedOnceAcrossLevelLoadsAndTheInterstitialShowsOnlyWhenLoaded()
+    public void AdsAreReusedAcrossLevelLoadsUntilDestroyedOrShownAndTheInterstitialShowsOnlyWhenLoaded()
     {
         string game = Launch("MainMenu.startGame Game", "wait 0.1");
         Assert.Contains("ad: banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top loaded", game);
@@ -126,6 +126,10 @@ public class GameTests : Session
         Assert.Contains("ad: banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top hidden", Run("Ads.hideBanner"));
         Assert.Contains("ad: banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top destroyed", Run("Ads.destroyBanner"));
         Assert.Contains("ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown", Run("Ads.showInterstitial"));
+        Application.LoadLevel("Game");
+        Assert.Equal(new[] { "banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top created", "banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top loaded",
+            "interstitial YOUR_INTERSTITIAL_AD_UNIT_ID destroyed", "interstitial YOUR_INTERSTITIAL_AD_UNIT_ID created", "interstitial YOUR_INTERSTITIAL_AD_UNIT_ID loaded" },
+            Run("wait 0.1").Split('\n').Where(line => line.StartsWith("ad: ")).Select(line => line.Substring(4)));
         Assert.Contains("ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID destroyed", Run("Ads.destroyInterstitialRect"));
         Assert.DoesNotContain("ad: ", Run("Ads.showInterstitial"));
     }

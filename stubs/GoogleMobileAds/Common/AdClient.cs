@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads native ad client (no ad network here): it writes a line a call,
-// and an ad is loaded once LoadAd was called, until it is destroyed.
+// and an ad is loaded once LoadAd was called, until it is destroyed; an interstitial is used up once shown.
 using System;
 using GoogleMobileAds.Api;
 
@@ -30,7 +30,11 @@ namespace GoogleMobileAds.Common
 
         public bool IsLoaded() => loaded;
         public void ShowBannerView() => Show();
-        public void ShowInterstitial() => Show();
+        public void ShowInterstitial()
+        {
+            Show();
+            loaded = false;
+        }
         public void HideBannerView() => Say("hidden");
         public void DestroyBannerView() => Destroy();
         public void DestroyInterstitial() => Destroy();
