@@ -9,7 +9,7 @@ public class MedalMennager : MonoBehaviour
 	private int firstMedal = 10;
 	private int secondMedal = 25;
 	private int thirdMedal = 50;
-	private int fifthMedal = 90;
+	private int fourthMedal = 90;
 
 	// Use this for initialization
 	void Start ()
@@ -33,11 +33,11 @@ public class MedalMennager : MonoBehaviour
 			medals [1].SetActive (true);
 		}
 
-		if (score >= thirdMedal && score < fifthMedal) {
+		if (score >= thirdMedal && score < fourthMedal) {
 			medals [2].SetActive (true);
 		}
 
-		if (score >= fifthMedal) {
+		if (score >= fourthMedal) {
 			medals [3].SetActive (true);
 		}
 
