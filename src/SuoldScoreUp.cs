@@ -8,7 +8,6 @@ public class SuoldScoreUp : MonoBehaviour {
 
 	private Vector3 targetPos;
 	private Vector3 startingPos;
-	private Vector3 targetPosition;
 
 	private float speed = 0.95f;
 
@@ -18,9 +17,7 @@ public class SuoldScoreUp : MonoBehaviour {
 		didScore = false;
 
 		startingPos = transform.position;
-		targetPosition = targetBird.transform.position;
-
-		targetPos = targetPosition;
+		targetPos = targetBird.transform.position;
 	}
 
 	// Update is called once per frame
